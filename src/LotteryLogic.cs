@@ -309,27 +309,27 @@ public class LotteryLogic : MonoBehaviour
         int Z = winningNumberArray.Length; //winning number
 
         //winning number
-        int L = (winningNumberArray.Length - 1) % 100000 / 10000;
-        int M = (winningNumberArray.Length - 1) % 10000 / 1000;
-        int N = (winningNumberArray.Length - 1) % 1000 / 100;
-        int O = (winningNumberArray.Length - 1) % 100 / 10;
-        int P = (winningNumberArray.Length - 1) % 10;
+        int L = winningNumberArray[winningNumberArray.Length - 1] % 100000 / 10000;
+        int M = winningNumberArray[winningNumberArray.Length - 1] % 10000 / 1000;
+        int N = winningNumberArray[winningNumberArray.Length - 1] % 1000 / 100;
+        int O = winningNumberArray[winningNumberArray.Length - 1] % 100 / 10;
+        int P = winningNumberArray[winningNumberArray.Length - 1] % 10;
 
         //rest of the numbers
-        int Q = (twoNumberArray.Length - 1) / 10;
-        int R = (twoNumberArray.Length - 1) % 10;
-        int S = (firstThreeNumberArray.Length - 1) / 100;
-        int T = (firstThreeNumberArray.Length - 1) % 100 / 10;
-        int U = (firstThreeNumberArray.Length - 1) % 10;
-        int V = (secondThreeNumberArray.Length - 1) / 100;
-        int W = (secondThreeNumberArray.Length - 1) % 100 / 10;
-        int X = (secondThreeNumberArray.Length - 1) % 10;
-        int XX = (thirdThreeNumberArray.Length - 1) / 100;
-        int Y = (thirdThreeNumberArray.Length - 1) % 100 / 10;
-        int Z1 = (thirdThreeNumberArray.Length - 1) % 10;
-        int ZZ = (fourthThreeNumberArray.Length - 1) / 100;
-        int ZZT = (fourthThreeNumberArray.Length - 1) % 100 / 10;
-        int ZZU = (fourthThreeNumberArray.Length - 1) % 10;
+        int Q = twoNumberArray[twoNumberArray.Length - 1] / 10;
+        int R = twoNumberArray[twoNumberArray.Length - 1] % 10;
+        int S = firstThreeNumberArray[firstThreeNumberArray.Length - 1] / 100;
+        int T = firstThreeNumberArray[firstThreeNumberArray.Length - 1] % 100 / 10;
+        int U = firstThreeNumberArray[firstThreeNumberArray.Length - 1] % 10;
+        int V = secondThreeNumberArray[secondThreeNumberArray.Length - 1] / 100;
+        int W = secondThreeNumberArray[secondThreeNumberArray.Length - 1] % 100 / 10;
+        int X = secondThreeNumberArray[secondThreeNumberArray.Length - 1] % 10;
+        int XX = thirdThreeNumberArray[thirdThreeNumberArray.Length - 1] / 100;
+        int Y = thirdThreeNumberArray[thirdThreeNumberArray.Length - 1] % 100 / 10;
+        int Z1 = thirdThreeNumberArray[thirdThreeNumberArray.Length - 1] % 10;
+        int ZZ = fourthThreeNumberArray[fourthThreeNumberArray.Length - 1] / 100;
+        int ZZT = fourthThreeNumberArray[fourthThreeNumberArray.Length - 1] % 100 / 10;
+        int ZZU = fourthThreeNumberArray[fourthThreeNumberArray.Length - 1] % 10;
 
         //enumates the formula to find a weak ones digit
         int formul = ((Z * 3 + M * 3 + O + U + W + X * 2 + XX + Y * 2 + ZZ) % 10);

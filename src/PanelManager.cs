@@ -49,6 +49,7 @@ public class PanelManager : MonoBehaviour {
 
     public void LanguageButtonClick(int languageID)
     {
+        PlayerPrefsManager.SetLanguageKey(languageID);
         languagePanel.SetActive(false);
         warningPanel.SetActive(true);
     }
