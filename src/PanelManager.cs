@@ -127,7 +127,7 @@ public class PanelManager : MonoBehaviour {
 
     public void CloseAdButtonClick()
     {
-
+        closeAdPanel.SetActive(false);
     }
 
     public void AgreeButtonClick()
