@@ -1,7 +1,9 @@
+using System;
 using UnityEngine;
 
 /// <summary>
-/// Finds the item, statistic and formula assets by id. Each kind is loaded once from Resources.
+/// Finds the item, statistic and formula assets by id, or null. Each kind is loaded once from
+/// Resources.
 /// </summary>
 public static class LotteryItemDatabase
 {
@@ -9,51 +11,25 @@ public static class LotteryItemDatabase
     static LotteryStatistic[] statistics;
     static DominantFormular[] dominantFormulars;
 
-    /// <summary>
-    /// The item whose itemID is id, or null.
-    /// </summary>
     public static LotteryItem GetItem(int id)
     {
-        if (items == null)
-            items = Resources.LoadAll<LotteryItem>("Items");
-
-        foreach (LotteryItem item in items)
-        {
-            if (item.itemID == id)
-                return item;
-        }
-        return null;
+        return Find(ref items, "Items", item => item.itemID == id);
     }
 
-    /// <summary>
-    /// The statistic whose statID is id, or null.
-    /// </summary>
     public static LotteryStatistic GetStatisticItem(int id)
     {
-        if (statistics == null)
-            statistics = Resources.LoadAll<LotteryStatistic>("Statistics");
-
-        foreach (LotteryStatistic statistic in statistics)
-        {
-            if (statistic.statID == id)
-                return statistic;
-        }
-        return null;
+        return Find(ref statistics, "Statistics", statistic => statistic.statID == id);
     }
 
-    /// <summary>
-    /// The formula whose dominantFormularID is id, or null.
-    /// </summary>
     public static DominantFormular GetDominantFormularItem(int id)
     {
-        if (dominantFormulars == null)
-            dominantFormulars = Resources.LoadAll<DominantFormular>("Formulars");
+        return Find(ref dominantFormulars, "Formulars", formular => formular.dominantFormularID == id);
+    }
 
-        foreach (DominantFormular formular in dominantFormulars)
-        {
-            if (formular.dominantFormularID == id)
-                return formular;
-        }
-        return null;
+    static T Find<T>(ref T[] assets, string path, Predicate<T> match) where T : UnityEngine.Object
+    {
+        if (assets == null)
+            assets = Resources.LoadAll<T>(path);
+        return Array.Find(assets, match);
     }
 }

@@ -88,18 +88,15 @@ namespace UnityEngine
     public class Transform : Component
     {
         readonly List<Transform> children = new List<Transform>();
-        Transform parent;
 
         public int childCount
         {
             get { return children.Count; }
         }
 
-        public void SetParent(Transform newParent)
+        public void SetParent(Transform parent)
         {
-            parent?.children.Remove(this);
-            parent = newParent;
-            parent?.children.Add(this);
+            parent.children.Add(this);
         }
 
         /// <summary>
