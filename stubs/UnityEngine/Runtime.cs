@@ -124,31 +124,56 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Kept in memory for the run.
+    /// Kept in PlayerPrefs.json beside the program, as the device keeps them between starts: read at
+    /// the first use, written at each Set. No file means that nothing is stored.
     /// </summary>
     public static class PlayerPrefs
     {
-        static readonly Dictionary<string, float> floats = new Dictionary<string, float>();
-        static readonly Dictionary<string, int> ints = new Dictionary<string, int>();
+        class Store
+        {
+            public Dictionary<string, float> floats = new Dictionary<string, float>();
+            public Dictionary<string, int> ints = new Dictionary<string, int>();
+        }
+
+        static readonly string file = Path.Combine(AppContext.BaseDirectory, "PlayerPrefs.json");
+        static readonly JsonSerializerOptions options = new JsonSerializerOptions { IncludeFields = true };
+        static Store store;
+
+        static Store Stored
+        {
+            get
+            {
+                if (store == null)
+                    store = File.Exists(file) ? JsonSerializer.Deserialize<Store>(File.ReadAllText(file), options) : new Store();
+                return store;
+            }
+        }
+
+        static void Save()
+        {
+            File.WriteAllText(file, JsonSerializer.Serialize(store, options));
+        }
 
         public static float GetFloat(string key, float defaultValue)
         {
-            return floats.TryGetValue(key, out float value) ? value : defaultValue;
+            return Stored.floats.TryGetValue(key, out float value) ? value : defaultValue;
         }
 
         public static void SetFloat(string key, float value)
         {
-            floats[key] = value;
+            Stored.floats[key] = value;
+            Save();
         }
 
         public static int GetInt(string key, int defaultValue)
         {
-            return ints.TryGetValue(key, out int value) ? value : defaultValue;
+            return Stored.ints.TryGetValue(key, out int value) ? value : defaultValue;
         }
 
         public static void SetInt(string key, int value)
         {
-            ints[key] = value;
+            Stored.ints[key] = value;
+            Save();
         }
     }
 }
