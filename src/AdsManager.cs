@@ -67,14 +67,13 @@ public class AdsManager : MonoBehaviour {
             zone = null;
         }
 
-        // The flag is set as soon as the ad is shown, before any result, and only Start clears it.
-        // So a skipped or failed rewarded ad still blocks every later one while this object lives.
+        // The flag is set as the ad is shown, and its result clears it, so no second rewarded ad
+        // starts while one plays.
         if (Advertisement.IsReady(zone) && !rewardVideoHasBeenShown)
         {
             var options = new ShowOptions { resultCallback = HandleShowResult };
-            Advertisement.Show(zone, options);
-
             rewardVideoHasBeenShown = true;
+            Advertisement.Show(zone, options);
         }
     }
 
@@ -100,6 +99,7 @@ public class AdsManager : MonoBehaviour {
     /// </summary>
     void HandleShowResult(ShowResult result)
     {
+        rewardVideoHasBeenShown = false;
         switch (result)
         {
             case ShowResult.Finished:

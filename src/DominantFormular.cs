@@ -8,7 +8,7 @@ public class DominantFormular : ScriptableObject
 
     #region
     /// <summary>
-    /// These are private and unserialized, so they keep their initial values, and Start sets
+    /// These are private and unserialized, so they keep their initial values, and OnEnable sets
     /// formularItem[0] to 1 + 3 + 4 + 5 = 13.
     /// </summary>
     int B = 1;
@@ -36,7 +36,7 @@ public class DominantFormular : ScriptableObject
     public int[] formularItem = new int[100];
     public int[] formularVariables = new int[10];
 
-    public void Start()
+    public void OnEnable()
     {
         formularItem[0] = B + C + D + E;
     }

@@ -135,8 +135,8 @@ public class DominantNumbersFormulas : MonoBehaviour
             if (st != null && st.statID == y)
             {
                 // The first zero winning number marks the end of the history across all records.
-                // The arrays are built only at that point, and later entries and records are never
-                // read.
+                // The arrays are built at that point, and later entries and records are never read;
+                // with no zero, they are built after the last record.
                 for(int i = 0; i < st.statWinningNumber.Length; i++)
                 {
                     if (st.statWinningNumber[i] != 0)
@@ -171,6 +171,16 @@ public class DominantNumbersFormulas : MonoBehaviour
                 }
             }
         }        
+        // With no zero entry, the history ends with the last record.
+        dateArray = dateList.ToArray();
+        monthArray = monthList.ToArray();
+        winningNumberArray = winningNumberList.ToArray();
+        twoNumberArray = twoNumberList.ToArray();
+        firstThreeNumberArray = firstFrontNumbersList.ToArray();
+        secondThreeNumberArray = secondFrontNumbersList.ToArray();
+        thirdThreeNumberArray = firstBackNumbersList.ToArray();
+        fourthThreeNumberArray = secondBackNumbersList.ToArray();
+        DisplayStat(0);
     }
 
     /// <summary>
@@ -437,12 +447,16 @@ public class DominantNumbersFormulas : MonoBehaviour
     }
 
     /// <summary>
-    /// Updates the chosen input box, then splits its number into digits. int.Parse throws on empty
-    /// or non-numeric text, so each field must hold digits only.
+    /// Updates the chosen input box, then splits its number into digits. Empty text, as when the
+    /// keyboard has just opened, leaves the digits as they are; int.Parse throws on non-numeric text.
     /// </summary>
     public void SetNumber(ref string str)
     {
         inputDisplay[displayField].text = str;
+        if (str == string.Empty)
+        {
+            return;
+        }
 
         if (displayField == 0)
         {
@@ -748,6 +762,10 @@ public class DominantNumbersFormulas : MonoBehaviour
                         }
                         else if (tomorrowTreeNumbers[n] != threeNumberAnswerOne[j])
                         {
+                            if (n == 0)
+                            {
+                                oneThreeValue[j].color = Color.black;
+                            }
                             oneThreeValue[j].text = threeNumberAnswerOne[j].ToString("D1");
                         }
                     }
@@ -778,6 +796,10 @@ public class DominantNumbersFormulas : MonoBehaviour
                         }
                         else if (tomorrowTreeNumbers[n] != threeNumberAnswerTwo[j])
                         {
+                            if (n == 0)
+                            {
+                                twoThreeValue[j].color = Color.black;
+                            }
                             twoThreeValue[j].text = threeNumberAnswerTwo[j].ToString("D1");
                         }
                     }
@@ -800,6 +822,7 @@ public class DominantNumbersFormulas : MonoBehaviour
                         }
                         else if (tomorrowTreeNumbers[n] != threeNumberAnswerThree[j])
                         {
+                            thirdThreeValue[j].color = Color.black;
                             thirdThreeValue[j].text = threeNumberAnswerThree[j].ToString("D1");
                         }
                     }
@@ -819,6 +842,7 @@ public class DominantNumbersFormulas : MonoBehaviour
                         }
                         else if (tomorrowTreeNumbers[n] != threeNumberAnswerFour[j])
                         {
+                            fourthThreeValue[j].color = Color.black;
                             fourthThreeValue[j].text = threeNumberAnswerFour[j].ToString("D1");
                         }
                     }
@@ -838,6 +862,7 @@ public class DominantNumbersFormulas : MonoBehaviour
                         }
                         else if (tomorrowTreeNumbers[n] != threeNumberAnswerFive[j])
                         {
+                            fifthThreeValue[j].color = Color.black;
                             fifthThreeValue[j].text = threeNumberAnswerFive[j].ToString("D1");
                         }
                     }
@@ -857,6 +882,7 @@ public class DominantNumbersFormulas : MonoBehaviour
                         }
                         else if (tomorrowTreeNumbers[n] != threeNumberAnswerSix[j])
                         {
+                            sixthThreeValue[j].color = Color.black;
                             sixthThreeValue[j].text = threeNumberAnswerSix[j].ToString("D1");
                         }
                     }
@@ -1054,13 +1080,13 @@ public class DominantNumbersFormulas : MonoBehaviour
                     thirdReportPanelObj.GetChild(3).GetComponent<Text>(),
                     thirdReportPanelObj.GetChild(4).GetComponent<Text>()
                 };
-                // For formulas 3 and 4 only the tens and units cells are written, so a value of
-                // 100 is shown as 00.
+                // For formulas 3 to 6 the hundreds cell is written only for 100.
+                thirdReportPanelValue[2].color = Color.red;
                 thirdReportPanelValue[3].color = Color.red;
                 thirdReportPanelValue[4].color = Color.red;
                 thirdReportPanelValue[0].text = string.Empty;
                 thirdReportPanelValue[1].text = string.Empty;
-                thirdReportPanelValue[2].text = string.Empty;
+                thirdReportPanelValue[2].text = totalThree == 100 ? "1" : string.Empty;
                 thirdReportPanelValue[3].text = ((totalThree % 100) / 10).ToString("D1");
                 thirdReportPanelValue[4].text = (totalThree % 10).ToString("D1");
                 
@@ -1072,11 +1098,12 @@ public class DominantNumbersFormulas : MonoBehaviour
                     fourthReportPanelObj.GetChild(3).GetComponent<Text>(),
                     fourthReportPanelObj.GetChild(4).GetComponent<Text>()
                 };
+                fourthReportPanelValue[2].color = Color.red;
                 fourthReportPanelValue[3].color = Color.red;
                 fourthReportPanelValue[4].color = Color.red;
                 fourthReportPanelValue[0].text = string.Empty;
                 fourthReportPanelValue[1].text = string.Empty;
-                fourthReportPanelValue[2].text = string.Empty;
+                fourthReportPanelValue[2].text = totalFour == 100 ? "1" : string.Empty;
                 fourthReportPanelValue[3].text = ((totalFour % 100) / 10).ToString("D1");
                 fourthReportPanelValue[4].text = (totalFour % 10).ToString("D1");
                 
@@ -1092,10 +1119,9 @@ public class DominantNumbersFormulas : MonoBehaviour
                 fifthReportPanelValue[2].color = Color.red;
                 fifthReportPanelValue[3].color = Color.red;
                 fifthReportPanelValue[4].color = Color.red;
-                // For formulas 5 and 6 the hundreds cell is cleared, so only two digits are shown.
                 fifthReportPanelValue[0].text = string.Empty;
                 fifthReportPanelValue[1].text = string.Empty;
-                fifthReportPanelValue[2].text = string.Empty;
+                fifthReportPanelValue[2].text = totalFive == 100 ? "1" : string.Empty;
                 fifthReportPanelValue[3].text = ((totalFive % 100) / 10).ToString("D1");
                 fifthReportPanelValue[4].text = (totalFive % 10).ToString("D1");
 
@@ -1112,7 +1138,7 @@ public class DominantNumbersFormulas : MonoBehaviour
                 sixthReportPanelValue[4].color = Color.red;
                 sixthReportPanelValue[0].text = string.Empty;
                 sixthReportPanelValue[1].text = string.Empty;
-                sixthReportPanelValue[2].text = string.Empty;
+                sixthReportPanelValue[2].text = totalSix == 100 ? "1" : string.Empty;
                 sixthReportPanelValue[3].text = ((totalSix % 100) / 10).ToString("D1");
                 sixthReportPanelValue[4].text = (totalSix % 10).ToString("D1");
             }

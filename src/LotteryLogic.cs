@@ -149,9 +149,9 @@ public class LotteryLogic : MonoBehaviour
                     //if the condition is not met, converts the lists into arrays to be used in the calculations
                     else if (item.statWinningNumber[j] == 0)
                     {
-                        // The arrays are built only here, at the first zero entry, and the return
-                        // also stops reading any later index. Their last element is the last
-                        // nonzero entry read.
+                        // The arrays are built here, at the first zero entry, and the return also
+                        // stops reading any later index; with no zero, they are built after the
+                        // loop. Their last element is the last nonzero entry read.
                         winningNumberArray = items.ToArray();
                         twoNumberArray = twoItems.ToArray();
                         firstThreeNumberArray = threeItems.ToArray();
@@ -163,7 +163,13 @@ public class LotteryLogic : MonoBehaviour
                 }
             }
         }
-
+        // With no zero entry, the history ends with the last record.
+        winningNumberArray = items.ToArray();
+        twoNumberArray = twoItems.ToArray();
+        firstThreeNumberArray = threeItems.ToArray();
+        secondThreeNumberArray = threeItems1.ToArray();
+        thirdThreeNumberArray = threeItems2.ToArray();
+        fourthThreeNumberArray = threeItems3.ToArray();
     }
 
     public void SetYearID(int id)

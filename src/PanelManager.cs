@@ -86,8 +86,8 @@ public class PanelManager : MonoBehaviour {
 
     public void AgreeToView()
     {
-        // Offers the plain video first, then the rewarded one; once both have been shown, nothing
-        // happens. zoneID records which kind was requested, and each branch hides only its own
+        // Offers the plain video once, then the rewarded one each time; while a rewarded ad plays,
+        // nothing happens. zoneID records which kind was requested, and each branch hides only its own
         // request panel.
         if (!AdsManager.instance.videoHasBeenShown)
         {

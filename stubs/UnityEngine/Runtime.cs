@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Text.Json;
 
 namespace UnityEngine
@@ -111,7 +112,7 @@ namespace UnityEngine
 
         /// <summary>
         /// Reads every JSON file under Resources/path beside the program, in file-name order, into
-        /// a new T's public fields.
+        /// a new T's public fields, then calls the asset's OnEnable, as Unity does when it loads one.
         /// </summary>
         public static T[] LoadAll<T>(string path) where T : Object
         {
@@ -119,7 +120,12 @@ namespace UnityEngine
             string[] files = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.json") : new string[0];
             Array.Sort(files, StringComparer.Ordinal);
             JsonSerializerOptions options = new JsonSerializerOptions { IncludeFields = true };
-            return Array.ConvertAll(files, file => JsonSerializer.Deserialize<T>(File.ReadAllText(file), options));
+            return Array.ConvertAll(files, file =>
+            {
+                T asset = JsonSerializer.Deserialize<T>(File.ReadAllText(file), options);
+                asset.GetType().GetMethod("OnEnable", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(asset, null);
+                return asset;
+            });
         }
     }
 

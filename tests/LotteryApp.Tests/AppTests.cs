@@ -26,9 +26,9 @@ public class AppTests
         return root.transform.Find("App").GetComponent<T>();
     }
 
-    Transform At(string path)
+    Transform At(string path, Transform from = null)
     {
-        Transform found = root.transform;
+        Transform found = from ?? root.transform;
         foreach (string name in path.Split('/'))
             found = found.Find(name);
         return found;
@@ -58,6 +58,24 @@ public class AppTests
         return number.ToString("D" + count).Select(c => c.ToString()).ToArray();
     }
 
+    /// <summary>
+    /// Plays the scene again with the last year cut to its draws, so that no zero ends the history.
+    /// </summary>
+    static void WithAFullLastYear(Action<Transform> check)
+    {
+        LotteryStatistic last = LotteryItemDatabase.GetStatisticItem(3);
+        int[] draws = last.statWinningNumber;
+        last.statWinningNumber = draws.Where(n => n != 0).ToArray();
+        try
+        {
+            check(Player.Play().transform);
+        }
+        finally
+        {
+            last.statWinningNumber = draws;
+        }
+    }
+
     static readonly string[] Groups = { "1ThreeNumbers", "2ThreeNumbers", "3ThreeNumbers", "4ThreeNumbers", "5ThreeNumbers", "6ThreeNumbers" };
 
     [Fact]
@@ -73,6 +91,9 @@ public class AppTests
         Assert.Equal(year.statDate[6] + "/" + year.statMonth[6], Strings(row.Find("Date"))[0]);
         string[] winning = Digits(year.statWinningNumber[6] % 1000, 3).Append(year.statTwoNumber[6].ToString("D2")).ToArray();
         Assert.Equal(winning, Strings(row.Find("Winning")));
+
+        string[] lastRow = Strings(rows.GetChild(79).Find("Winning"));
+        WithAFullLastYear(full => Assert.Equal(lastRow, Strings(At("FormulasPanel/ContentPanel/BG", full).GetChild(79).Find("Winning"))));
     }
 
     [Fact]
@@ -146,7 +167,7 @@ public class AppTests
     }
 
     [Fact]
-    public void TypedNumberShowsInItsInputBoxAndAnEmptyOneFails()
+    public void TypedNumberShowsInItsInputBoxAndAnEmptyOneToo()
     {
         DominantNumbersFormulas formulas = App<DominantNumbersFormulas>();
         Console.SetIn(new StringReader("123456\n\n"));
@@ -154,7 +175,8 @@ public class AppTests
         formulas.OnMouseDown(0);
         Assert.Equal("123456", Strings(At("FormulasPanel/Input"))[0]);
 
-        Assert.Throws<FormatException>(() => formulas.OnMouseDown(1));
+        formulas.OnMouseDown(1);
+        Assert.Equal(string.Empty, Strings(At("FormulasPanel/Input"))[1]);
     }
 
     [Fact]
@@ -233,6 +255,11 @@ public class AppTests
         // The last sample draw: 390231, two-number 08 and 424, 125, 322, 038; 80 draws in all.
         string[] weak = "6791".SelectMany(tens => "8147".Select(ones => tens + "" + ones)).ToArray();
         Assert.Equal(weak, Strings(At("AnalysisPanel/Container1")));
+        WithAFullLastYear(full =>
+        {
+            full.Find("App").GetComponent<LotteryLogic>().AnalyzeResult();
+            Assert.Equal(weak, Strings(At("AnalysisPanel/Container1", full)));
+        });
         Assert.StartsWith("Weak Hundredth: 3, 2    Weak Tenth: 3, 0    Weak Ones: 1, 8, 5\r\n", logic.description.text);
         Assert.StartsWith("Weak Hundredth: 3, 2", logic.description1.text);
 
@@ -326,7 +353,7 @@ public class AppTests
     }
 
     [Fact]
-    public void AdsUnlockThePairsThenTheAnalysisThenNothing()
+    public void AdsUnlockThePairsOnceThenTheAnalysisEachTime()
     {
         PanelManager panels = App<PanelManager>();
         panels.ShowAdRequest();
@@ -346,7 +373,7 @@ public class AppTests
         panels.ShowAdRequest();
         panels.AgreeToView();
         Assert.True(Shown("AdRequestPanel"));
-        Assert.False(Shown("AnalysisPanel"));
+        Assert.True(Shown("AnalysisPanel"));
 
         panels.ShowVideoRequest();
         panels.DisagreeToView();
@@ -364,6 +391,7 @@ public class AppTests
         Assert.All(Enumerable.Range(0, 4), id => Assert.Equal(id, LotteryItemDatabase.GetStatisticItem(id).statID));
         Assert.Equal(1, LotteryItemDatabase.GetItem(1).itemID);
         Assert.Equal(0, LotteryItemDatabase.GetDominantFormularItem(0).dominantFormularID);
+        Assert.Equal(13, LotteryItemDatabase.GetDominantFormularItem(0).formularItem[0]);
 
         Assert.Null(LotteryItemDatabase.GetStatisticItem(4));
         Assert.Null(LotteryItemDatabase.GetItem(0));
