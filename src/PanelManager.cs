@@ -1,9 +1,5 @@
 using UnityEngine;
 
-#region
-using UnityEngine.Advertisements;
-#endregion
-
 /// <summary>
 /// Toggles UI panels and starts video ads. Each tab handler shows one of the statistic,
 /// three-number, formulas and dominant-pair panels and hides the other three, so a new tab panel
