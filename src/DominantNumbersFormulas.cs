@@ -281,13 +281,13 @@ public class DominantNumbersFormulas : MonoBehaviour
 
                 // Only the last three digits of the winning number are shown. For example, 123456
                 // gives 4, 5 and 6.
-                int hdnk = (winningNumberArray[x] % 1000) / 100;
-                int tdnk = (winningNumberArray[x] % 100) / 10;
-                int ednk = (winningNumberArray[x] % 10);
+                int hundredsDigit = (winningNumberArray[x] % 1000) / 100;
+                int tensDigit = (winningNumberArray[x] % 100) / 10;
+                int onesDigit = (winningNumberArray[x] % 10);
 
-                winningValue[0].text = hdnk.ToString("D1");
-                winningValue[1].text = tdnk.ToString("D1");
-                winningValue[2].text = ednk.ToString("D1");
+                winningValue[0].text = hundredsDigit.ToString("D1");
+                winningValue[1].text = tensDigit.ToString("D1");
+                winningValue[2].text = onesDigit.ToString("D1");
 
                 // D2 keeps a leading zero, so 7 is shown as "07".
                 winningValue[3].text = twoNumberArray[x].ToString("D2");
@@ -309,13 +309,9 @@ public class DominantNumbersFormulas : MonoBehaviour
                             sixthThreeValue[j].text = "-";
                         }
 
-                        int hdnk2 = (winningNumberArray[x] % 1000) / 100;
-                        int tdnk2 = (winningNumberArray[x] % 100) / 10;
-                        int ednk2 = (winningNumberArray[x] % 10);
-
-                        winningValue[0].text = hdnk2.ToString("D1");
-                        winningValue[1].text = tdnk2.ToString("D1");
-                        winningValue[2].text = ednk2.ToString("D1");
+                        winningValue[0].text = hundredsDigit.ToString("D1");
+                        winningValue[1].text = tensDigit.ToString("D1");
+                        winningValue[2].text = onesDigit.ToString("D1");
 
                         winningValue[3].text = twoNumberArray[x].ToString("D2");
 
@@ -342,11 +338,9 @@ public class DominantNumbersFormulas : MonoBehaviour
                 // On the first row of each page, every child after index 0 is set to "- -".
                 if (x == 0)
                 {
-                    Transform children3 = dominantPairContainer.GetChild(x);
-                    for (int i = 1; i < children3.childCount; i++)
+                    for (int i = 1; i < children.childCount; i++)
                     {
-                        Text secondPairValue2 = children3.GetChild(i).GetChild(0).GetComponent<Text>();
-                        secondPairValue2.text = "- -";
+                        children.GetChild(i).GetChild(0).GetComponent<Text>().text = "- -";
                     }
                 }
             }
@@ -363,11 +357,9 @@ public class DominantNumbersFormulas : MonoBehaviour
 
                 if (x == 0)
                 {
-                    Transform children3 = dominantPairContainer.GetChild(x);
-                    for (int i = 1; i < children3.childCount; i++)
+                    for (int i = 1; i < children.childCount; i++)
                     {
-                        Text secondPairValue2 = children3.GetChild(i).GetChild(0).GetComponent<Text>();
-                        secondPairValue2.text = "- -";
+                        children.GetChild(i).GetChild(0).GetComponent<Text>().text = "- -";
                     }
                 }
             }
@@ -384,11 +376,9 @@ public class DominantNumbersFormulas : MonoBehaviour
 
                 if (x == 0)
                 {
-                    Transform children3 = dominantPairContainer.GetChild(x);
-                    for (int i = 1; i < children3.childCount; i++)
+                    for (int i = 1; i < children.childCount; i++)
                     {
-                        Text secondPairValue2 = children3.GetChild(i).GetChild(0).GetComponent<Text>();
-                        secondPairValue2.text = "- -";
+                        children.GetChild(i).GetChild(0).GetComponent<Text>().text = "- -";
                     }
                 }
             }
@@ -407,11 +397,9 @@ public class DominantNumbersFormulas : MonoBehaviour
 
                 if (x == 0)
                 {
-                    Transform children3 = dominantPairContainer.GetChild(x);
-                    for (int i = 1; i < children3.childCount; i++)
+                    for (int i = 1; i < children.childCount; i++)
                     {
-                        Text secondPairValue2 = children3.GetChild(i).GetChild(0).GetComponent<Text>();
-                        secondPairValue2.text = "- -";
+                        children.GetChild(i).GetChild(0).GetComponent<Text>().text = "- -";
                     }
                 }
             }
@@ -990,9 +978,8 @@ public class DominantNumbersFormulas : MonoBehaviour
                 Transform dateObj = children1.Find("Date");
                 Text dateValue = dateObj.GetChild(0).GetComponent<Text>();
                 dateValue.fontSize = 32;
-                // Checks the language by its enum name. Any value other than Thai falls back to
-                // English.
-                if (Localize.PlayerLanguage.ToString() == "Thai")
+                // Any language other than Thai falls back to English.
+                if (Localize.PlayerLanguage == Localize.Language.Thai)
                 {
                     dateValue.text = "ผลสรุป";
                 }
@@ -1019,7 +1006,7 @@ public class DominantNumbersFormulas : MonoBehaviour
                 winningValue[3].font = Resources.GetBuiltinResource(typeof(Font), "Arial.ttf") as Font;
                 winningValue[3].fontSize = 36;
 
-                if (Localize.PlayerLanguage.ToString() == "Thai")
+                if (Localize.PlayerLanguage == Localize.Language.Thai)
                 {
                     winningValue[0].text = "ร";
                     winningValue[1].text = "ว";

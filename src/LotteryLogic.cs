@@ -368,7 +368,7 @@ public class LotteryLogic : MonoBehaviour
         }
 
         //sets the weak numbers on screen 
-        if (Localize.PlayerLanguage.ToString() == "Thai")
+        if (Localize.PlayerLanguage == Localize.Language.Thai)
         {
             description.text = (string.Format("ดับหลักร้อย: {0}, {1}    ดับหลักสิบ: {2}, {3}    ดับหลักหน่วย: {4}, {5}, {6}\r\nนำเลขดับ สิบหน่วย ไปตัดเลขชุดลือ",
             box1[0].ToString("D1"), box1[1].ToString("D1"),
