@@ -541,17 +541,17 @@ public class DominantNumbersFormulas : MonoBehaviour
             bool fifthTick = false;
             bool sixthTick = false;
 
-            // Digit places of the six-digit winning number. For example, 123456 gives ht1 = 1, ht
-            // = 2, th = 3, hu = 4, tu = 5 and eu = 6.
-            int ht1 = winningNumberArray[i] / 100000;
-            int ht = (winningNumberArray[i] % 100000) / 10000;
-            int th = (winningNumberArray[i] % 10000) / 1000;
-            int hu = (winningNumberArray[i] % 1000) / 100;
-            int tu = (winningNumberArray[i] % 100) / 10;
-            int eu = (winningNumberArray[i] % 10);
+            // Digit places of the six-digit winning number. For example, 123456 gives winning1 = 1,
+            // winning2 = 2 and so on to winning6 = 6.
+            int winning1 = winningNumberArray[i] / 100000;
+            int winning2 = (winningNumberArray[i] % 100000) / 10000;
+            int winning3 = (winningNumberArray[i] % 10000) / 1000;
+            int winning4 = (winningNumberArray[i] % 1000) / 100;
+            int winning5 = (winningNumberArray[i] % 100) / 10;
+            int winning6 = (winningNumberArray[i] % 10);
 
-            int ht12 = twoNumberArray[i] / 10;
-            int eu12 = twoNumberArray[i] % 10;
+            int two1 = twoNumberArray[i] / 10;
+            int two2 = twoNumberArray[i] % 10;
 
             // Each three-digit number is split into hundreds, tens and units. For example, 582
             // gives 5, 8 and 2.
@@ -572,22 +572,22 @@ public class DominantNumbersFormulas : MonoBehaviour
             int fourth3 = fourthThreeNumberArray[i] % 10;
 
             // First formulas
-            int eqbe = (hu + tu + (tu + eu)) % 10;
+            int centre = (winning4 + winning5 + (winning5 + winning6)) % 10;
             // Adding 10 before subtracting 1 keeps the result non-negative, so a centre of 0 gives
             // 9 and not -1.
-            int eqbe1 = ((eqbe + 10 - 1) % 10);
-            int eqbe2 = ((eqbe + 10 + 1) % 10);
+            int belowCentre = ((centre + 10 - 1) % 10);
+            int aboveCentre = ((centre + 10 + 1) % 10);
             // The outer two digits move out from the neighbours by the tunable offsets. For
             // example, 7 with firstResultIdx1 = 5 gives 2.
-            int eqbe3 = ((eqbe1 + firstResultIdx1) % 10);
-            int eqbe4 = ((eqbe2 + firstResultIdx2) % 10);
+            int outerLow = ((belowCentre + firstResultIdx1) % 10);
+            int outerHigh = ((aboveCentre + firstResultIdx2) % 10);
             // The order here sets which display cell each digit goes to: outer low, neighbour,
             // centre, neighbour, outer high.
-            int[] threeNumberAnswerOne = { eqbe3, eqbe1, eqbe, eqbe2, eqbe4 }; // 3ตัวชุดที่ 1
+            int[] threeNumberAnswerOne = { outerLow, belowCentre, centre, aboveCentre, outerHigh }; // 3ตัวชุดที่ 1
 
             // Second formulas
-            int tqeqbe = (hu + tu + (tu + eu)) % 10;
-            int hteqht = (ht1 + ht + (ht + th)) % 10;
+            int lowDigitsSum = (winning4 + winning5 + (winning5 + winning6)) % 10;
+            int highDigitsSum = (winning1 + winning2 + (winning2 + winning3)) % 10;
 
             // Collects distinct digits in the order they first appear, alternating between the two
             // sequences. Only the first five are used.
@@ -597,59 +597,59 @@ public class DominantNumbersFormulas : MonoBehaviour
             {
                 // With a non-negative secondResultIdx1, this sequence covers all ten digits as j
                 // runs from 0 to 9, so the list always holds at least five entries.
-                int ungen1 = ((tqeqbe + j + secondResultIdx1) % 10);
-                int ungen2 = ((hteqht + (j + secondResultIdx2) * secondResultIdx3) % 10);
+                int lowCandidate = ((lowDigitsSum + j + secondResultIdx1) % 10);
+                int highCandidate = ((highDigitsSum + (j + secondResultIdx2) * secondResultIdx3) % 10);
 
-                if (!secondFormulaList.Contains(ungen1))
+                if (!secondFormulaList.Contains(lowCandidate))
                 {
-                    secondFormulaList.Add(ungen1);
+                    secondFormulaList.Add(lowCandidate);
                 }
-                if (!secondFormulaList.Contains(ungen2))
+                if (!secondFormulaList.Contains(highCandidate))
                 {
-                    secondFormulaList.Add(ungen2);
+                    secondFormulaList.Add(highCandidate);
                 }
             }
             int[] secondFormulaAnswer = secondFormulaList.ToArray();
             int[] threeNumberAnswerTwo = { secondFormulaAnswer[0], secondFormulaAnswer[1], secondFormulaAnswer[2], secondFormulaAnswer[3], secondFormulaAnswer[4] }; // 3ตัวชุดที่ 2
 
             // Third formulas
-            int sum1 = ht1 * thirdResultIdx1 + ht1 + ht1 + eu12 * thirdResultIdx2 + eu12 + third1 * thirdResultIdx3 + third3 + fourth1 + fourth3;
-            int ungen3 = (sum1 + 8) % 10;
-            int ungen4 = (sum1 + 7) % 10;
-            int ungen5 = (sum1 + 6) % 10;
-            int ungen6 = (sum1 + 4) % 10;
-            int ungen7 = (sum1 + 5) % 10;
+            int thirdSum = winning1 * thirdResultIdx1 + winning1 + winning1 + two2 * thirdResultIdx2 + two2 + third1 * thirdResultIdx3 + third3 + fourth1 + fourth3;
+            int thirdPlus8 = (thirdSum + 8) % 10;
+            int thirdPlus7 = (thirdSum + 7) % 10;
+            int thirdPlus6 = (thirdSum + 6) % 10;
+            int thirdPlus4 = (thirdSum + 4) % 10;
+            int thirdPlus5 = (thirdSum + 5) % 10;
             // The offsets are put in the order 4, 7, 8, 6, 5, not in ascending order.
-            int[] threeNumberAnswerThree = { ungen6, ungen4, ungen3, ungen5, ungen7 }; // 3ตัวชุดที่ 3
+            int[] threeNumberAnswerThree = { thirdPlus4, thirdPlus7, thirdPlus8, thirdPlus6, thirdPlus5 }; // 3ตัวชุดที่ 3
 
             // Fourth formulas
-            int sum2 = tu * fourthResultIdx1 + eu12 * fourthResultIdx2 + first1 * fourthResultIdx3 + second1 + second2 + second2 + fourth1 + fourth3;
-            int ungen8 = sum2 % 10;
-            int ungen9 = (sum2 + 1) % 10;
-            int ungen10 = (sum2 + 3) % 10;
-            int ungen11 = (sum2 + 4) % 10;
-            int ungen12 = (sum2 + 5) % 10;
-            int[] threeNumberAnswerFour = { ungen11, ungen9, ungen8, ungen10, ungen12 }; // 3ตัวชุดที่ 4
+            int fourthSum = winning5 * fourthResultIdx1 + two2 * fourthResultIdx2 + first1 * fourthResultIdx3 + second1 + second2 + second2 + fourth1 + fourth3;
+            int fourthPlus0 = fourthSum % 10;
+            int fourthPlus1 = (fourthSum + 1) % 10;
+            int fourthPlus3 = (fourthSum + 3) % 10;
+            int fourthPlus4 = (fourthSum + 4) % 10;
+            int fourthPlus5 = (fourthSum + 5) % 10;
+            int[] threeNumberAnswerFour = { fourthPlus4, fourthPlus1, fourthPlus0, fourthPlus3, fourthPlus5 }; // 3ตัวชุดที่ 4
 
             // Fifth formulas
-            int sum3 = th * fifthResultIdx1 + tu * fifthResultIdx2 + eu * fifthResultIdx3 + first1 + first1 + first3 + first3 + first3 + fifthResultIdx3;
-            int ungen13 = (sum3 + 5) % 10;
-            int ungen14 = (sum3 + 2) % 10;
-            int ungen15 = (sum3 + 3) % 10;
-            int ungen16 = (sum3 + 4) % 10;
-            int ungen17 = (sum3 + 7) % 10;
+            int fifthSum = winning3 * fifthResultIdx1 + winning5 * fifthResultIdx2 + winning6 * fifthResultIdx3 + first1 + first1 + first3 + first3 + first3 + fifthResultIdx3;
+            int fifthPlus5 = (fifthSum + 5) % 10;
+            int fifthPlus2 = (fifthSum + 2) % 10;
+            int fifthPlus3 = (fifthSum + 3) % 10;
+            int fifthPlus4 = (fifthSum + 4) % 10;
+            int fifthPlus7 = (fifthSum + 7) % 10;
             // The offsets are put in the order 4, 2, 5, 3, 7.
-            int[] threeNumberAnswerFive = { ungen16, ungen14, ungen13, ungen15, ungen17 }; // 3ตัวชุดที่ 5
+            int[] threeNumberAnswerFive = { fifthPlus4, fifthPlus2, fifthPlus5, fifthPlus3, fifthPlus7 }; // 3ตัวชุดที่ 5
 
             // Sixth formulas
-            int sum4 = ht1 * sixthResultIdx1 + hu * sixthResultIdx2 + eu * sixthResultIdx3 + first2 + first3 + first3 + third1 + third3;
-            int ungen18 = sum4 % 10;
-            int ungen19 = (sum4 + 1) % 10;
-            int ungen20 = (sum4 + 3) % 10;
-            int ungen21 = (sum4 + 4) % 10;
-            int ungen22 = (sum4 + 5) % 10;
+            int sixthSum = winning1 * sixthResultIdx1 + winning4 * sixthResultIdx2 + winning6 * sixthResultIdx3 + first2 + first3 + first3 + third1 + third3;
+            int sixthPlus0 = sixthSum % 10;
+            int sixthPlus1 = (sixthSum + 1) % 10;
+            int sixthPlus3 = (sixthSum + 3) % 10;
+            int sixthPlus4 = (sixthSum + 4) % 10;
+            int sixthPlus5 = (sixthSum + 5) % 10;
             // The offsets are put in the order 4, 1, 0, 3, 5.
-            int[] threeNumberAnswerSix = { ungen21, ungen19, ungen18, ungen20, ungen22 }; // 3ตัวชุดที่ 6
+            int[] threeNumberAnswerSix = { sixthPlus4, sixthPlus1, sixthPlus0, sixthPlus3, sixthPlus5 }; // 3ตัวชุดที่ 6
 
             // Rows are coloured only when a next draw exists to check against.
             if (i != winningNumberArray.Length - 1)
