@@ -101,7 +101,6 @@ public class CreateMathFormulas : MonoBehaviour {
 		List<int> dominantPairList = new List<int>();
         int i, n1, n2, j, k;
         int tmp = 0;
-        int tmp2 = 0;
         int length1 = 5;
         int length2 = 10;
 
@@ -149,9 +148,9 @@ public class CreateMathFormulas : MonoBehaviour {
             {
                 if (tmpArray[j] > tmpArray[k])
                 {
-                    tmp2 = tmpArray[k];
+                    tmp = tmpArray[k];
                     tmpArray[k] = tmpArray[j];
-                    tmpArray[j] = tmp2;
+                    tmpArray[j] = tmp;
                 }
             }
         }
@@ -160,12 +159,11 @@ public class CreateMathFormulas : MonoBehaviour {
 
         // Each of the 25 pairs takes its first digit from the first half and its second from the
         // second half. In the example above, that gives 10, 12, 13, 14, 19, 50 and so on.
-        for (j = 0; j < 5; j++)
+        for (j = 0; j < length1; j++)
         {
-            for (k = 5; k < tmpArray.Length; k++)
+            for (k = length1; k < tmpArray.Length; k++)
             {
-                int tmp3 = tmpArray[j] * 10 + tmpArray[k];
-                dominantPairList.Add(tmp3);
+                dominantPairList.Add(tmpArray[j] * 10 + tmpArray[k]);
             }
         }
 

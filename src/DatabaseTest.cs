@@ -8,8 +8,8 @@ public class DatabaseTest : MonoBehaviour
 		// Use this for initialization
 		void Start ()
 		{
-			LotteryItem item = LotteryItemDatabase.GetItem (1);
-			DominantFormular dfitem = LotteryItemDatabase.GetDominantFormularItem (0);
+			LotteryItemDatabase.GetItem (1);
+			LotteryItemDatabase.GetDominantFormularItem (0);
 		}
 		
 		// Update is called once per frame

@@ -198,7 +198,6 @@ public class LotteryLogic : MonoBehaviour
     {
         //assigns variables to be used in numbers for loop
         int temp = 0;
-        int temp1 = 0;
         int total = 5;
         int total1 = 10;
 
@@ -248,15 +247,15 @@ public class LotteryLogic : MonoBehaviour
                 }
             }
         }
-        for (int i = 5; i < total1; i++)
+        for (int i = total; i < total1; i++)
         {
             for (int j = i + 1; j < total1; j++)
             {
                 if (realDominant[i] > realDominant[j])
                 {
-                    temp1 = realDominant[j];
+                    temp = realDominant[j];
                     realDominant[j] = realDominant[i];
-                    realDominant[i] = temp1;
+                    realDominant[i] = temp;
                 }
             }
         }
@@ -298,9 +297,9 @@ public class LotteryLogic : MonoBehaviour
             holder.gameObject.SetActive(true);
 
             //searches in the world of held numbers found above for the text component, so we can assign the text values from arrays
-            Text text4 = holder.GetChild(0).GetComponent<Text>();
+            Text pairText = holder.GetChild(0).GetComponent<Text>();
 
-            text4.text = dominantPairs[i].ToString("D2");
+            pairText.text = dominantPairs[i].ToString("D2");
         }
     }
 
@@ -338,13 +337,13 @@ public class LotteryLogic : MonoBehaviour
         int ZZU = fourthThreeNumberArray[fourthThreeNumberArray.Length - 1] % 10;
 
         //enumates the formula to find a weak ones digit
-        int formul = ((Z * 3 + M * 3 + O + U + W + X * 2 + XX + Y * 2 + ZZ) % 10);
+        int weakOne = ((Z * 3 + M * 3 + O + U + W + X * 2 + XX + Y * 2 + ZZ) % 10);
         //enumates the strict ones digit
-        int formul1 = ((M + R) % 10);
+        int strictOne = ((M + R) % 10);
 
         //these numbers allow us to easily set all the sixteen available weak numbers on the screen
-        int[] weakOnes = { formul, (formul + 1) % 10, (formul + 3) % 10, (formul + 5) % 10 };
-        int[] strictOnes = { formul1, (formul1 + 3) % 10, (formul1 + 6) % 10, (formul1 + 9) % 10 };
+        int[] weakOnes = { weakOne, (weakOne + 1) % 10, (weakOne + 3) % 10, (weakOne + 5) % 10 };
+        int[] strictOnes = { strictOne, (strictOne + 3) % 10, (strictOne + 6) % 10, (strictOne + 9) % 10 };
 
         List<int> weakNumbers = new List<int>();
         for (int i = 0; i < weakOnes.Length; i++)
